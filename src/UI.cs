@@ -897,6 +897,7 @@ public class UI : MonoBehaviour {
 				infopage4 = false;
 				infopage5 = false;
 				infopage6 = false;
+				infopage7 = false;
 				
 			}
 			
