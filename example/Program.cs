@@ -100,10 +100,6 @@ public static class Program {
 		case "touch 4":
 			Input.touches = new[] { new Touch { phase = phase, position = new Vector2(n[0], n[1]), deltaPosition = n.Count == 4 ? new Vector2(n[2], n[3]) : new Vector2() } };
 			break;
-		case "keys 2":
-			Input.axes["Horizontal"] = n[0];
-			Input.axes["Vertical"] = n[1];
-			break;
 		case "wait 1":
 			frames = (int)n[0];
 			break;

@@ -13,9 +13,8 @@ public class TouchInput : MonoBehaviour {
 
 	void Update () {
 
-		// With no touches nothing runs, so objects still listed get no exit until a later touch
-		// frame.
-		if(Input.touchCount > 0){
+		// It also runs in the first frame with no touches, so objects still listed get their exit.
+		if(Input.touchCount > 0 || touchList.Count > 0){
 			// Snapshot of last frame's hits, so objects no longer under any touch get OnTouchExit
 			// below.
 			touchesOld = new GameObject[touchList.Count];

@@ -24,7 +24,7 @@ public class Touchnew : MonoBehaviour
 
 		void Update ()
 		{
-				// The rates keep their last value after release, so obj keeps turning every frame.
+				// The rates are zeroed on release, so obj stops turning when the button is let go.
 				if (Input.GetMouseButton (0)) {
 						rotationX = Input.GetAxis ("Mouse X") * sensitivityX;
 		
@@ -34,6 +34,10 @@ public class Touchnew : MonoBehaviour
 				if (Input.GetMouseButton (0)) {
 						rotationY = Input.GetAxis ("Mouse Y") * sensitivityY;
 		
+				}
+				if (!Input.GetMouseButton (0)) {
+						rotationX = 0;
+						rotationY = 0;
 				}
 		
 				// Axis deltas times sensitivity are treated as degrees and converted, since

@@ -24,15 +24,19 @@ public class Touchnew1 : MonoBehaviour
 
 		void Update ()
 		{
-				// Input-manager axes are read only while touching; rotationX takes Vertical and
-				// rotationY Horizontal, and both persist after release.
+				// The first finger's drag is read only while touching, and both rates are zeroed on
+				// release.
 				if (Input.touchCount > 0) {
-						rotationX = Input.GetAxis ("Vertical") * sensitivityX;
+						rotationX = Input.GetTouch (0).deltaPosition.x * sensitivityX;
 		
 				}
 				if (Input.touchCount > 0) {
-						rotationY = Input.GetAxis ("Horizontal") * sensitivityY;
+						rotationY = Input.GetTouch (0).deltaPosition.y * sensitivityY;
 		
+				}
+				if (Input.touchCount == 0) {
+						rotationX = 0;
+						rotationY = 0;
 				}
 		
 				obj.transform.RotateAroundLocal (referenceCamera.up, -rotationX * Mathf.Deg2Rad);

@@ -1190,7 +1190,7 @@ public class UI : MonoBehaviour {
 						pg6infoleftstep3 = true;
 						pg7infoleftstep1 = true;
 						
-						infopage1 = true;
+						infopage7 = true;
 						infopage2 = false;
 						infopage3 = false;
 						infopage4 = false;

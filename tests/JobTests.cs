@@ -49,7 +49,6 @@ public class JobTests {
 	}
 
 	static void Menu () {
-		Input.axes.Clear();
 		Application.openedURL = null;
 		Program.Start();
 		Engine.Frame();
@@ -187,16 +186,16 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void MouseDragTurnsTheProductAboutTheCameraAxesAndKeepsTurning () {
+	public void MouseDragTurnsTheProductAboutTheCameraAxesAndStopsOnRelease () {
 		Viewer();
 		Click(Corner);
 		Transform product = Find("Product").transform;
 		Drag(2, 0);
 		Near(new Vector3(0, 350, 0), product.eulerAngles);
 		Engine.Frame();
-		Near(new Vector3(0, 340, 0), product.eulerAngles);
+		Near(new Vector3(0, 350, 0), product.eulerAngles);
 		Drag(0, 3);
-		Near(new Vector3(15, 340, 0), product.eulerAngles);
+		Near(new Vector3(15, 350, 0), product.eulerAngles);
 	}
 
 	[Fact]
@@ -215,16 +214,13 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void ArrowAxesTurnTheProductOnlyWhileAFingerIsDown () {
+	public void AFingerDragAnywhereTurnsTheProduct () {
 		Viewer();
 		Transform product = Find("Product").transform;
-		Input.axes["Horizontal"] = 1;
-		Finger(TouchPhase.Stationary, 10, 10);
-		Near(new Vector3(5, 0, 0), product.eulerAngles);
-		Input.axes["Horizontal"] = 0;
-		Input.axes["Vertical"] = 2;
-		Engine.Frame();
-		Near(new Vector3(10, 0, 0), product.eulerAngles);
+		Finger(TouchPhase.Moved, 10, 10, 2, 0);
+		Near(new Vector3(0, 350, 0), product.eulerAngles);
+		Finger(TouchPhase.Moved, 10, 10, 0, 3);
+		Near(new Vector3(15, 350, 0), product.eulerAngles);
 	}
 
 	class Recorder : MonoBehaviour {
@@ -240,6 +236,8 @@ public class JobTests {
 	public void TouchesOnTheProductSendTheirPhasesAndADragTurnsIt () {
 		UI ui = Viewer();
 		GameObject product = Find("Product");
+		// Touchnew1 turns it on any drag too; this looks at Button's turn alone.
+		ui.GetComponent<Touchnew1>().enabled = false;
 		Recorder recorder = product.AddComponent<Recorder>();
 		Finger(TouchPhase.Began, 960, 540);
 		Finger(TouchPhase.Moved, 960, 540, 4, 6);

@@ -98,7 +98,7 @@ namespace UnityEngine {
 		}
 
 		// Start for each enabled script not started yet, then Update, then OnGUI. Input lasts this
-		// frame alone but for the held arrow axes, and a level asked for is loaded after it.
+		// frame alone, and a level asked for is loaded after it.
 		public static void Frame () {
 			Each("Start");
 			Each("Update");
@@ -106,8 +106,7 @@ namespace UnityEngine {
 			Each("OnGUI");
 			Input.touches = new Touch[0];
 			Input.mouseButton = false;
-			Input.axes.Remove("Mouse X");
-			Input.axes.Remove("Mouse Y");
+			Input.axes.Clear();
 			GUI.click = null;
 			if (nextLevel != null) {
 				string name = nextLevel;
