@@ -864,12 +864,10 @@ public class UI : MonoBehaviour {
 				viewview = true;
 				
 				// This assumes a Touchnew component on this same GameObject. GetComponent returns
-				// null otherwise, and the next line would throw.
-				Touchnew componentss = GetComponent<Touchnew>();
-				componentss.enabled = false;
+				// null otherwise, and this line would throw.
+				GetComponent<Touchnew>().enabled = false;
 				
-				Animator componentss2 = Obj.GetComponent<Animator>();
-				componentss2.enabled = true;
+				Obj.GetComponent<Animator>().enabled = true;
 				
 				Obj2.GetComponent<AudioSource>().Play();
 				
@@ -917,11 +915,9 @@ public class UI : MonoBehaviour {
 				menu = true;
 				infomenu = false;
 				
-				Touchnew componentsss = GetComponent<Touchnew>();
-				componentsss.enabled = true;
+				GetComponent<Touchnew>().enabled = true;
 				
-				Animator componentsss2 = Obj.GetComponent<Animator>();
-				componentsss2.enabled = false;
+				Obj.GetComponent<Animator>().enabled = false;
 			}
 		
 		}
@@ -1314,11 +1310,9 @@ public class UI : MonoBehaviour {
 				
 				infomenu = false;
 				
-				Touchnew components = GetComponent<Touchnew>();
-				components.enabled = false;
+				GetComponent<Touchnew>().enabled = false;
 				
-				Animator components2 = Obj.GetComponent<Animator>();
-				components2.enabled = true;
+				Obj.GetComponent<Animator>().enabled = true;
 			}
 		}
 		
